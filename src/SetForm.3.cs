@@ -1,12 +1,9 @@
-using AdmsLib;
-using HistoryList;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Resources;
 using System.Xml.Serialization;
-using vdscom;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Windows.Forms;

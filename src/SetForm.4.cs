@@ -801,8 +801,8 @@ namespace ADMS17
 			if (sender.Equals(num_WiresX_PresetFreqVHF))
 			{
 				numericUpDownWithState = num_WiresX_PresetFreqVHF;
-				minFreq = this.PstFreq_VHF_Min;
-				maxFreq = this.PstFreq_VHF_Max;
+				minFreq = PstFreq_VHF_Min;
+				maxFreq = PstFreq_VHF_Max;
 				oldFreq = this.oldPstFreqVHF;
 				freq = num_WiresX_PresetFreqVHF.Value;
 				oldIncrement = num_WiresX_PresetFreqVHF.Increment;
@@ -810,8 +810,8 @@ namespace ADMS17
 			else if (sender.Equals(num_WiresX_PresetFreqUHF))
 			{
 				numericUpDownWithState = num_WiresX_PresetFreqUHF;
-				minFreq = this.PstFreq_UHF_Min;
-				maxFreq = this.PstFreq_UHF_Max;
+				minFreq = PstFreq_UHF_Min;
+				maxFreq = PstFreq_UHF_Max;
 				oldFreq = this.oldPstFreqUHF;
 				freq = num_WiresX_PresetFreqUHF.Value;
 				oldIncrement = num_WiresX_PresetFreqUHF.Increment;

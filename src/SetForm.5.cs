@@ -3,7 +3,6 @@ namespace ADMS17
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-	using RprtCtrl;
 
     public partial class SetForm : Form
     {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 // RprtCtrl.dll (Microsoft.VisualBasic)
-using Early.View;
 
 
 using System.Collections.Specialized;       // StringCollection使用

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using adms_ctrl;
 
 namespace ADMS17
 {

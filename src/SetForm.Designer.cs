@@ -1,0 +1,9 @@
+namespace ADMS17
+{
+	partial class SetForm
+	{
+		private void InitializeComponent()
+		{
+		}
+	}
+}
