@@ -96,7 +96,7 @@ namespace ADMS17
 		/// <summary>
 		/// 選択中のチャンネルを to へ移動する（間のチャンネルは1つずつずれる）
 		/// </summary>
-		public void Move(int to)
+		public void MoveChannel(int to)
 		{
 			int at = SelectedRow();
 			Change(rows => { object[] row = rows[at]; rows.RemoveAt(at); rows.Insert(to, row); }, to);
@@ -106,7 +106,7 @@ namespace ADMS17
 		{
 			if (SelectedRow() > 0)
 			{
-				Move(SelectedRow() - 1);
+				MoveChannel(SelectedRow() - 1);
 			}
 		}
 
@@ -114,7 +114,7 @@ namespace ADMS17
 		{
 			if (SelectedRow() < SelectedDgv().RowCount - 1)
 			{
-				Move(SelectedRow() + 1);
+				MoveChannel(SelectedRow() + 1);
 			}
 		}
 

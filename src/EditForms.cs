@@ -105,7 +105,7 @@ namespace ADMS17
 		{
 			NumericUpDown to = AddRow(texts[0], new NumericUpDown { Minimum = 1, Maximum = df.SelectedDgv().RowCount });
 			to.Value = df.SelectedDgv().CurrentCell.RowIndex + 1;
-			AddButtons(() => { df.Move((int)to.Value - 1); return true; });
+			AddButtons(() => { df.MoveChannel((int)to.Value - 1); return true; });
 		}
 	}
 
