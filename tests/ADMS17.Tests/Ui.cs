@@ -48,7 +48,9 @@ namespace ADMS17.Tests
 			Exception error = null;
 			invoker.Invoke((MethodInvoker)delegate
 			{
+				foreach (System.Reflection.PropertyInfo p in typeof(Settings).GetProperties()) { if (p.CanWrite) p.SetValue(Settings.Instance, p.GetValue(new Settings())); }
 				Messages.Clear();
+				seen.Clear();
 				answers.Clear();
 				try { body(); }
 				catch (Exception e) { error = e; }
@@ -155,6 +157,7 @@ namespace ADMS17.Tests
 		}
 
 		private static bool polling;
+		private static readonly List<Form> seen = new List<Form>();
 
 		private static void Poll()
 		{
@@ -165,7 +168,7 @@ namespace ADMS17.Tests
 				foreach (Form f in OpenForms())
 				{
 					if (!f.Modal || !f.Visible) { continue; }
-					if (IsMessageBox(f) && !Messages.Contains(Text(f))) { Messages.Add(Text(f)); }
+					if (IsMessageBox(f) && !seen.Contains(f)) { seen.Add(f); Messages.Add(Text(f)); }
 					if (answers.Count > 0 && answers.Peek()(f)) { answers.Dequeue(); }
 					else if (IsMessageBox(f)) { f.DialogResult = DialogResult.OK; }
 					break;
