@@ -275,7 +275,7 @@ namespace ADMS17.Tests
 		{
 			Ui.Run(() =>
 			{
-				string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "TraceLog" + DateTime.Now.ToString("dd") + ".log");
+				string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory + "Log", "TraceLog" + DateTime.Now.ToString("dd") + ".log");
 				File.Delete(log);
 				Debugger.Instance.Datalogger = true;
 				try
