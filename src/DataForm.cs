@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 
@@ -69,7 +70,7 @@ namespace ADMS17
 				{
 					DataGridViewComboBoxColumn combo = new DataGridViewComboBoxColumn();
 					combo.Items.AddRange(BandMemory.ITEMS[col]);
-					combo.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
+					combo.ReadOnly = true;
 					column = combo;
 				}
 				else
@@ -90,6 +91,7 @@ namespace ADMS17
 			grid.Enter += new EventHandler(grid_Enter);
 			grid.CellBeginEdit += new DataGridViewCellCancelEventHandler(grid_CellBeginEdit);
 			grid.CellEndEdit += new DataGridViewCellEventHandler(grid_CellEndEdit);
+			grid.CellClick += new DataGridViewCellEventHandler(grid_CellClick);
 			grid.DataError += new DataGridViewDataErrorEventHandler(grid_DataError);
 		}
 
@@ -304,42 +306,73 @@ namespace ADMS17
 			owner.BeginEdit();
 		}
 
-		/// <summary>
-		/// 入力値のチェック：誤りはメッセージを出して元の値に戻す
-		/// </summary>
 		private void grid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
 		{
-			DataGridView grid = (DataGridView)sender;
-			int table = Array.IndexOf(grids, grid);
-			DataGridViewCell cell = grid[e.ColumnIndex, e.RowIndex];
-			string value = cell.Value == null ? "" : cell.Value.ToString();
-			string old = oldValue == null ? "" : oldValue.ToString();
-			if (value != old)
-			{
-				bool isNew = e.ColumnIndex == BandMemory.COL_RXFREQ ? old == "" : Convert.ToString(grid[BandMemory.COL_RXFREQ, e.RowIndex].Value) == "";
-				string error = (isNew && e.ColumnIndex != BandMemory.COL_RXFREQ) ? "EMPTYERRORMSG" : BandMemory.Check(table % 2, e.ColumnIndex, value);
-				if (error != null)
-				{
-					cell.Value = oldValue;
-					ShowError(error);
-				}
-				else
-				{
-					cell.Value = oldValue;
-					SaveUndo(table);
-					decimal mhz;
-					if (e.ColumnIndex <= BandMemory.COL_OFFSET && BandMemory.TryParseMHz(value, out mhz))
-					{
-						value = BandMemory.FormatMHz(mhz);
-					}
-					if (isNew)
-					{
-						SetRow(table, e.RowIndex, BandMemory.NewValues(value));
-					}
-					cell.Value = value;
-				}
-			}
+			SetValue((DataGridView)sender, e.RowIndex, e.ColumnIndex, oldValue);
 			owner.EndEdit();
+		}
+
+		/// <summary>
+		/// 選択肢の列：クリックで選択肢を表示する
+		/// </summary>
+		private void grid_CellClick(object sender, DataGridViewCellEventArgs e)
+		{
+			DataGridView grid = (DataGridView)sender;
+			if (e.RowIndex < 0 || e.ColumnIndex < 0 || BandMemory.ITEMS[e.ColumnIndex] == null)
+			{
+				return;
+			}
+			DataGridViewCell cell = grid[e.ColumnIndex, e.RowIndex];
+			ListBox list = new ListBox();
+			list.Items.AddRange(BandMemory.ITEMS[e.ColumnIndex]);
+			list.SelectedItem = cell.Value;
+			list.Size = new Size(Math.Max(grid.Columns[e.ColumnIndex].Width, 150), Math.Min(list.ItemHeight * list.Items.Count + 4, 200));
+			ToolStripDropDown popup = new ToolStripDropDown();
+			popup.Items.Add(new ToolStripControlHost(list));
+			list.Click += delegate
+			{
+				popup.Close();
+				object old = cell.Value;
+				cell.Value = list.SelectedItem;
+				SetValue(grid, e.RowIndex, e.ColumnIndex, old);
+			};
+			Rectangle rect = grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+			popup.Show(grid, rect.Left, rect.Bottom);
+		}
+
+		/// <summary>
+		/// 入力値のチェック：誤りはメッセージを出して元の値 old に戻す。
+		/// 空きチャンネルに受信周波数を入れると新しいチャンネルになる
+		/// </summary>
+		private void SetValue(DataGridView grid, int row, int col, object oldCell)
+		{
+			int table = Array.IndexOf(grids, grid);
+			DataGridViewCell cell = grid[col, row];
+			string value = Convert.ToString(cell.Value);
+			string old = Convert.ToString(oldCell);
+			if (value == old)
+			{
+				return;
+			}
+			bool isNew = col == BandMemory.COL_RXFREQ ? old == "" : Convert.ToString(grid[BandMemory.COL_RXFREQ, row].Value) == "";
+			string error = (isNew && col != BandMemory.COL_RXFREQ) ? "EMPTYERRORMSG" : BandMemory.Check(table % 2, col, value);
+			cell.Value = oldCell;
+			if (error != null)
+			{
+				ShowError(error);
+				return;
+			}
+			SaveUndo(table);
+			decimal mhz;
+			if (col <= BandMemory.COL_OFFSET && BandMemory.TryParseMHz(value, out mhz))
+			{
+				value = BandMemory.FormatMHz(mhz);
+			}
+			if (isNew)
+			{
+				SetRow(table, row, BandMemory.NewValues(value));
+			}
+			cell.Value = value;
 		}
 
 		private void grid_DataError(object sender, DataGridViewDataErrorEventArgs e)
