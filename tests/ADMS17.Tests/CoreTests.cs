@@ -247,6 +247,7 @@ namespace ADMS17.Tests
 				AdmsForm main = Ui.Start();
 				Ui.ChooseFile(Write(Ui.TempDir(), "CLNFTM150.dat", AllImage("146.52")));
 				Ui.Click(main, "aLLToolStripMenuItem");
+				Assert.Equal("ファイル(&F)", ((ToolStripMenuItem)Ui.Get(main, "menu_File")).Text);
 				Ui.Click(main, "menu_SetToolbar");
 				Ui.Click(main, "menu_SetStatusbar");
 				Assert.False(((Control)Ui.Get(main, "toolStrip1")).Visible);
