@@ -107,9 +107,9 @@ namespace ADMS17
 					return false;
 				}
 			}
+			SaveUndo(tables);
 			for (int k = 0; k < tables.Length; k++)
 			{
-				SaveUndo(tables[k]);
 				for (int i = 0; i < result[k].Length; i++)
 				{
 					SetRow(tables[k], i, result[k][i] ?? new string[BandMemory.COLUMNS]);

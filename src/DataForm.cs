@@ -28,8 +28,8 @@ namespace ADMS17
 		/// <summary>backupAll で退避した全テーブル</summary>
 		private object[][][] backup;
 		/// <summary>Undo 用：直前の変更前のテーブルとその番号</summary>
-		private object[][] undoRows;
-		private int undoTable = -1;
+		private object[][][] undoRows;
+		private int[] undoTables;
 
 		public string FilePath { get; set; }
 		public string FileName { get; set; }
@@ -204,7 +204,7 @@ namespace ADMS17
 					SetRow(table, i, new string[BandMemory.COLUMNS]);
 				}
 			}
-			undoTable = -1;
+			undoTables = null;
 		}
 
 		/// <summary>
@@ -270,10 +270,10 @@ namespace ADMS17
 		/// <summary>
 		/// 変更の前にテーブルを Undo 用に退避し、変更ありとする
 		/// </summary>
-		private void SaveUndo(int table)
+		private void SaveUndo(params int[] tables)
 		{
-			undoTable = table;
-			undoRows = GetTable(table);
+			undoTables = tables;
+			undoRows = Array.ConvertAll(tables, GetTable);
 			IsSave = false;
 			owner.EnableUndo();
 		}
@@ -283,11 +283,11 @@ namespace ADMS17
 		/// </summary>
 		public void Undo()
 		{
-			if (undoTable >= 0)
+			for (int i = 0; undoTables != null && i < undoTables.Length; i++)
 			{
-				SetTable(undoTable, undoRows);
-				undoTable = -1;
+				SetTable(undoTables[i], undoRows[i]);
 			}
+			undoTables = null;
 		}
 
 		private void ShowError(string key)

@@ -92,6 +92,9 @@ namespace ADMS17.Tests
 				Assert.Equal(before, Tables(df));
 				Assert.False(df.IsSave);
 				Assert.StartsWith("Band,Channel No,Receive Frequency,", File.ReadAllText(Path.Combine(dir, "0.csv")));
+				Ui.Click(main, "menu_EditUndo");
+				Assert.Null(df.GetRow(2, 0)[0]);
+				Assert.Null(df.GetRow(3, 49)[0]);
 			});
 		}
 
