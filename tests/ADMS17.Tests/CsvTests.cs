@@ -82,6 +82,7 @@ namespace ADMS17.Tests
 					Ui.Click(main, "menu_FileExport");
 				}
 				for (int t = 0; t < 4; t++) { Clear(df, t); }
+				df.SetRow(2, 0, new string[BandMemory.COLUMNS]);
 				for (int tab = 0; tab < 2; tab++)
 				{
 					Select(df, tab * 2 + 1);
