@@ -336,7 +336,7 @@ namespace ADMS17.Tests
 					Assert.Null(df.GetRow(table, 1)[0]);
 					Assert.False(Enabled(main, "menu_EditUndo"));
 				}
-				Assert.Equal(new[] { Message("ENTRYCH0ERRMSG") }, Ui.Messages);
+				Assert.Equal(Enumerable.Repeat(Message("ENTRYCH0ERRMSG"), 12), Ui.Messages);
 				// channel 2 in use: channel 1 may take its place
 				df.SetRow(1, 1, BandMemory.NewValues("436.00000"));
 				df.Delete();
