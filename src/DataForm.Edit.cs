@@ -20,7 +20,7 @@ namespace ADMS17
 		/// 選択中のテーブルを change で変更し、行 select を選択する。
 		/// メモリーのチャンネル1が空になる変更はメッセージを出して行わない
 		/// </summary>
-		private bool Change(Action<List<object[]>> change, int select)
+		private void Change(Action<List<object[]>> change, int select)
 		{
 			int table = SelectedTable();
 			List<object[]> rows = new List<object[]>(GetTable(table));
@@ -28,18 +28,17 @@ namespace ADMS17
 			if (table < 2 && Convert.ToString(rows[0][BandMemory.COL_RXFREQ]) == "")
 			{
 				ShowEntryCH0ErrMsg();
-				return false;
+				return;
 			}
 			SaveUndo(table);
 			SetTable(table, rows.ToArray());
-			Select(select, grids[table].CurrentCell.ColumnIndex);
-			return true;
+			SelectCell(select, grids[table].CurrentCell.ColumnIndex);
 		}
 
 		/// <summary>
 		/// 選択中のテーブルの行 row、列 col を選択する
 		/// </summary>
-		private void Select(int row, int col)
+		private void SelectCell(int row, int col)
 		{
 			DataGridView grid = SelectedDgv();
 			grid.CurrentCell = grid[col, row];
@@ -243,7 +242,7 @@ namespace ADMS17
 				int row = (from + i) % grid.RowCount;
 				if (Convert.ToString(grid[owner.FinedCol, row].Value).IndexOf(owner.FinedStr, StringComparison.OrdinalIgnoreCase) >= 0)
 				{
-					Select(row, owner.FinedCol);
+					SelectCell(row, owner.FinedCol);
 					return true;
 				}
 			}
