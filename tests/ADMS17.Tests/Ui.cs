@@ -165,7 +165,9 @@ namespace ADMS17.Tests
 			polling = true;
 			try
 			{
-				foreach (Form f in OpenForms())
+				List<Form> forms = new List<Form>(OpenForms());
+				forms.Reverse();
+				foreach (Form f in forms)
 				{
 					if (!f.Modal || !f.Visible) { continue; }
 					if (IsMessageBox(f) && !seen.Contains(f)) { seen.Add(f); Messages.Add(Text(f)); }
