@@ -421,7 +421,7 @@ namespace ADMS17
 					grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
 					return;
 				}
-				grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+				grid.EndEdit();
 				// A lone checked row is made read-only so it cannot be cleared by clicking. The
 				// column always keeps one chosen row until another row is checked and reverts.
 				this.dgv_BandSkip[e.ColumnIndex, e.RowIndex].Value = true;

@@ -103,8 +103,8 @@ namespace ADMS17
 			components = new System.ComponentModel.Container();
 			SuspendLayout();
 			ClientSize = new Size(1000, 700);
-			// 宣言されたコントロールと列をすべて作り、フィールド名を Name にする
-			foreach (FieldInfo f in typeof(SetForm).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+			// SetForm が宣言したコントロールと列をすべて作り、フィールド名を Name にする（基底クラスのフィールドには触れない）
+			foreach (FieldInfo f in typeof(SetForm).GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 			{
 				Type t = f.FieldType;
 				if (!typeof(Control).IsAssignableFrom(t) && !typeof(DataGridViewColumn).IsAssignableFrom(t) || typeof(Form).IsAssignableFrom(t))
@@ -379,7 +379,7 @@ namespace ADMS17
 			Row(grb_BeaconStatusText, lbl_BeaconStatusText_TxRate, "TX rate", 70, cmb_BeaconStatusText_TxRate, Seq(1, 8, i => "1/" + i));
 			for (int i = 1; i <= 3; i++)
 			{
-				Row(grb_MySymbol, F("rdb_MySymbol_" + i), "SYMBOL " + i, 80, F("cmb_MySymbol_" + i), SymbolForm.Names, 180, F("btn_MySymbol_" + i), "...", 40);
+				Row(grb_MySymbol, F("rdb_MySymbol_" + i), "SYMBOL " + i, 80, F("cmb_MySymbol_" + i), SymbolForm.Names, 180, F("btn_MySymbol_" + i), "...", new Size(40, 24));
 			}
 			Row(grb_MySymbol, rdb_MySymbol_4, "USER", 80, cmb_MySymbol_41, With("/", With("\\", Seq(0, 35, i => i < 10 ? i.ToString() : ((char)('A' + i - 10)).ToString()))), 46, cmb_MySymbol_42, Seq('!', '~', i => ((char)i).ToString()), 46);
 			Row(grb_MyPosition, rdb_MyPosition_Gps, "GPS", rdb_MyPosition_Manual, "MANUAL");

@@ -66,6 +66,13 @@ namespace ADMS17.Tests
 			g.EndEdit();
 		}
 
+		/// <summary>A click on a check box cell: it becomes the current cell, then its content is clicked.</summary>
+		private static void Check(DataGridView g, int col, int row)
+		{
+			g.CurrentCell = g[col, row];
+			Ui.Call(g, "OnCellContentClick", new DataGridViewCellEventArgs(col, row));
+		}
+
 		private static bool Refused(Control c, char key)
 		{
 			KeyPressEventArgs e = new KeyPressEventArgs(key);
@@ -101,7 +108,7 @@ namespace ADMS17.Tests
 					Edit(C<DataGridView>(f, "dgv_DtmfSelect"), 0, 1, "123#");
 					C<DataGridView>(f, "dgv_WxChannel")[2, 1].Value = "NOAA";
 					C<DataGridView>(f, "dgv_WxChannel")[3, 1].Value = "No";
-					Ui.Call(C<DataGridView>(f, "dgv_BandSkip"), "OnCellContentClick", new DataGridViewCellEventArgs(2, 0));
+					Check(C<DataGridView>(f, "dgv_BandSkip"), 2, 0);
 					C<NumericUpDown>(f, "num_SmartBeaconing1_TurnTime").Value = 60;
 					C<NumericUpDownWithState>(f, "num_WiresX_PresetFreqVHF").UpButton();
 				});
@@ -296,8 +303,9 @@ namespace ADMS17.Tests
 					DataGridView skip = C<DataGridView>(f, "dgv_BandSkip");
 					for (int row = 0; row < 4; row++)
 					{
-						Ui.Call(skip, "OnCellContentClick", new DataGridViewCellEventArgs(1, row));
+						Check(skip, 1, row);
 					}
+					skip.CurrentCell = skip[2, 0];
 					Assert.Equal(new object[] { false, false, false, true }, new[] { skip[1, 0].Value, skip[1, 1].Value, skip[1, 2].Value, skip[1, 3].Value });
 					Assert.True(skip[1, 3].ReadOnly);
 				});
