@@ -321,7 +321,7 @@ namespace ADMS17.Tests
 			}
 			Own(owners, db, "WxCannel", () => { db.WxCannel[9].Name = "WX"; db.WxCannel[9].Scan = 1; }, 768, 2047);
 			Own(owners, db, "DtmfMemory", () => db.DtmfMemory[8].Code = "123#", 768, 2047);
-			Own(owners, db, "BandSkip", () => db.BandSkip[3].BandB = true, 0, 2047);
+			Own(owners, db, "BandSkip", () => db.BandSkip[3].BandB = false, 0, 2047);
 			Own(owners, db, "FunctionList", () => db.FunctionList[8].MenuNum = 5, 0, 2047);
 			Own(owners, db, "DpIdList", () => { db.DpIdList[23].CallSign = "JA1ABC"; db.DpIdList[23].RadioId = "A1B2C"; }, 768, 2047);
 			Own(owners, db, "MessageSave", () => db.MessageSave[9].Message = "HELLO", 768, 2047);
@@ -334,7 +334,7 @@ namespace ADMS17.Tests
 			Assert.Equal(encoded, db.Buffer);
 			Assert.Equal("123#", db.DtmfMemory[8].Code);
 			Assert.Equal("440.00000", db.GetChannel(1, 99).Values[0]);
-			Assert.True(db.BandSkip[3].BandB && !db.BandSkip[3].BandA);
+			Assert.True(db.BandSkip[3].BandA && !db.BandSkip[3].BandB);
 		}
 
 		/// <summary>Runs change, then checks that the bytes it changed are new, outside the header and checksum, in [low, high].</summary>

@@ -32,29 +32,6 @@ namespace ADMS17.Tests
 			if (error != null) { throw new Exception(error.Message, error); }
 		}
 
-		/// <summary>
-		/// Runs act while dialogs that pick chooses are closed: Ui answers only the first modal form,
-		/// SetForm itself, not a dialog opened over it. Returns the dialogs closed.
-		/// </summary>
-		private static List<Form> CloseOver(Func<Form, bool> pick, Action act)
-		{
-			List<Form> closed = new List<Form>();
-			using (Timer timer = new Timer { Interval = 50 })
-			{
-				timer.Tick += (s, e) =>
-				{
-					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && pick(f) && !closed.Contains(f)).ToList())
-					{
-						closed.Add(f);
-						f.DialogResult = DialogResult.OK;
-					}
-				};
-				timer.Start();
-				act();
-			}
-			return closed;
-		}
-
 		private static T C<T>(SetForm f, string name) { return (T)Ui.Get(f, name); }
 
 		/// <summary>Types text into a grid cell as the user does and ends the edit.</summary>
@@ -155,44 +132,36 @@ namespace ADMS17.Tests
 			Ui.Run(() =>
 			{
 				AdmsForm main = Ui.Start();
-				List<Form> shown = null;
+				Form shown = null;
 				SetMode(main, f =>
 				{
 					C<ComboBox>(f, "cmb_MySymbol_2").SelectedIndex = 29;
-					shown = CloseOver(d => d is SymbolForm, C<Button>(f, "btn_MySymbol_2").PerformClick);
+					Ui.Answer(d => { if (!(d is SymbolForm)) { return false; } shown = d; d.Close(); return true; });
+					C<Button>(f, "btn_MySymbol_2").PerformClick();
 				});
-				Assert.Single(shown);
-				Assert.Contains(Ui.All(shown[0]), c => c.Text == SymbolForm.Names[29]);
+				Assert.Contains(Ui.All(shown), c => c.Text == SymbolForm.Names[29]);
 			});
 		}
 
 		[Fact]
 		public void JapaneseAndEnglishSettingsShowTheirOwnLists()
 		{
-			int language = Settings.Instance.Language;
-			try
+			foreach (int lang in new[] { 0, 1 })
 			{
-				foreach (int lang in new[] { 0, 1 })
+				Ui.Run(() =>
 				{
 					Settings.Instance.Language = lang;
-					Ui.Run(() =>
+					AdmsForm main = Ui.Start();
+					SetMode(main, f =>
 					{
-						AdmsForm main = Ui.Start();
-						SetMode(main, f =>
-						{
-							string[] menu = lang == 0 ? SetForm.FunctionMenu_JP : SetForm.FunctionMenu_EN;
-							ComboBox menu1 = C<ComboBox>(f, "cmb_Function_Menu1");
-							Assert.Equal(menu.Length + 1, menu1.Items.Count);
-							Assert.Equal("01| " + menu[0], menu1.Items[1]);
-							Assert.Equal(lang != 0, C<GroupBox>(f, "grb_WxChannel").Visible);
-							Assert.Equal(lang != 0, C<ComboBox>(f, "cmb_Signaling_WxAlart").Visible);
-						});
+						string[] menu = lang == 0 ? SetForm.FunctionMenu_JP : SetForm.FunctionMenu_EN;
+						ComboBox menu1 = C<ComboBox>(f, "cmb_Function_Menu1");
+						Assert.Equal(menu.Length + 1, menu1.Items.Count);
+						Assert.Equal("01| " + menu[0], menu1.Items[1]);
+						Assert.Equal(lang != 0, C<GroupBox>(f, "grb_WxChannel").Visible);
+						Assert.Equal(lang != 0, C<ComboBox>(f, "cmb_Signaling_WxAlart").Visible);
 					});
-				}
-			}
-			finally
-			{
-				Settings.Instance.Language = language;
+				});
 			}
 		}
 
@@ -203,14 +172,10 @@ namespace ADMS17.Tests
 			{
 				AdmsForm main = Ui.Start();
 				Database db = Ui.Data(main).GetDB();
-				List<Form> boxes = null;
 				SetMode(main, f =>
 				{
-					boxes = CloseOver(d => d.GetType().Name == "MessageBoxForm", () =>
-					{
-						C<ComboBox>(f, "cmb_Signaling_Pager_RxCode1").SelectedIndex = 1;
-						C<ComboBox>(f, "cmb_Signaling_Pager_TxCode2").SelectedIndex = 7;
-					});
+					C<ComboBox>(f, "cmb_Signaling_Pager_RxCode1").SelectedIndex = 1;
+					C<ComboBox>(f, "cmb_Signaling_Pager_TxCode2").SelectedIndex = 7;
 					Assert.Equal(0, C<ComboBox>(f, "cmb_Signaling_Pager_RxCode1").SelectedIndex);
 					Assert.Equal(7, db.Signaling_PagerTxCode2);
 
@@ -226,8 +191,7 @@ namespace ADMS17.Tests
 					Assert.DoesNotContain("SMART", auto.Items.Cast<object>());
 					Assert.Equal(0, auto.SelectedIndex);
 				});
-				Assert.Single(boxes);
-				Assert.Equal(new System.Resources.ResourceManager("ADMS17.Strings", typeof(DataForm).Assembly).GetString("RXTXCODEERRORMSG"), Ui.Get(boxes[0], "msgbox_text"));
+				Assert.Equal(new[] { CoreTests.Strings.GetString("RXTXCODEERRORMSG") }, Ui.Messages);
 				Assert.Equal(0, db.Signaling_PagerRxCode1);
 				Assert.Equal(0, db.AprsCommon_Auto);
 				Assert.Equal(0, db.SmartBeaconing_Select);
