@@ -18,7 +18,7 @@ namespace ADMS17
 		private static readonly string[] Tone = { "FLAT", "LOW", "MID", "HIGH" };
 		private static readonly string[] Bps = { "1200 bps", "9600 bps" };
 		private static readonly string[] Popup = { "OFF", "3 sec", "5 sec", "10 sec", "HOLD" };
-		private static readonly string[] Filter = { "ALL", "MOBILE", "FREQUENCY", "OBJECT/ITEM", "DIGIPEATER", "VoIP", "WEATHER", "YAESU", "OTHER PACKET", "CALL RINGER", "RANGE RINGER" };
+		private static readonly string[] Filter = { "ALL", "MOBILE", "FREQUENCY", "OBJECT/ITEM", "DIGIPEATER", "VoIP", "WEATHER", "C4FM", "OTHER PACKET", "CALL RINGER", "RANGE RINGER" };
 		private static readonly string[] MicKeys = { "SCAN", "HOME", "RPT", "REV", "TX PWR", "SQL OFF", "T-CALL", "VOICE", "D_X", "SCOPE", "GM", "WIRES-X", MIC_P_KEY_WXCH };
 		private static readonly string[] StatusMode = { "TEXT", "FREQUENCY", "FREQ & SQL & SHIFT" };
 		private static readonly string[] Comment = { "Off Duty", "En Route", "In Service", "Returning", "Committed", "Special", "Priority", "Custom 0", "Custom 1", "Custom 2", "Custom 3", "Custom 4", "Custom 5", "Custom 6", "EMERGENCY!" };
