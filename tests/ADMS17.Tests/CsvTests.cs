@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Resources;
 using System.Text;
 using System.Windows.Forms;
 using ADMS17;
@@ -58,7 +57,7 @@ namespace ADMS17.Tests
 
 		private static string ImportError()
 		{
-			return new ResourceManager("ADMS17.Strings", typeof(DataForm).Assembly).GetString("INPORTERROR");
+			return CoreTests.Strings.GetString("INPORTERROR");
 		}
 
 		private static string[][] Csv(params string[] lines)

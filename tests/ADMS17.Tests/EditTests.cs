@@ -54,7 +54,7 @@ namespace ADMS17.Tests
 
 		private static string Message(string key)
 		{
-			return new System.Resources.ResourceManager("ADMS17.Strings", typeof(DataForm).Assembly).GetString(key);
+			return CoreTests.Strings.GetString(key);
 		}
 
 		private static bool Enabled(AdmsForm main, string name)

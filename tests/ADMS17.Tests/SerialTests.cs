@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
-using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using ADMS17;
@@ -56,7 +55,7 @@ namespace ADMS17.Tests
 
 		private static string Text(string key)
 		{
-			return new ResourceManager("ADMS17.Strings", typeof(DataForm).Assembly).GetString(key);
+			return CoreTests.Strings.GetString(key);
 		}
 
 		private static Button Button(Form f, string text)
