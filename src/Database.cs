@@ -82,20 +82,20 @@ namespace ADMS17
 			{
 				Buffer[i] = 0xff;
 			}
-			NormalMemory = NewList<BandMemory>(NORMAL_CH * 2);
-			PmsMemory = NewList<BandMemory>(PMS_CH * 2);
-			WxCannel = new List<WxChannel>(NewList<WxChannel>(10));
-			DtmfMemory = new List<DtmfMemory>(NewList<DtmfMemory>(9));
-			BandSkip = new List<BandSkip>(NewList<BandSkip>(BAND_SKIP_NAMES.Length));
-			FunctionList = new List<FunctionList>(NewList<FunctionList>(9));
-			DpIdList = new List<DpIdList>(NewList<DpIdList>(24));
-			MessageSave = new List<MessageSave>(NewList<MessageSave>(10));
-			Category = new List<Category>(NewList<Category>(5));
+			NormalMemory = new BindingList<BandMemory>(NewList<BandMemory>(NORMAL_CH * 2));
+			PmsMemory = new BindingList<BandMemory>(NewList<BandMemory>(PMS_CH * 2));
+			WxCannel = NewList<WxChannel>(10);
+			DtmfMemory = NewList<DtmfMemory>(9);
+			BandSkip = NewList<BandSkip>(BAND_SKIP_NAMES.Length);
+			FunctionList = NewList<FunctionList>(9);
+			DpIdList = NewList<DpIdList>(24);
+			MessageSave = NewList<MessageSave>(10);
+			Category = NewList<Category>(5);
 		}
 
-		private static BindingList<T> NewList<T>(int count) where T : new()
+		private static List<T> NewList<T>(int count) where T : new()
 		{
-			BindingList<T> list = new BindingList<T>();
+			List<T> list = new List<T>();
 			for (int i = 0; i < count; i++)
 			{
 				list.Add(new T());
