@@ -79,6 +79,13 @@ namespace ADMS17.Tests
 			return db.Buffer;
 		}
 
+		/// <summary>SD read > ALL of an image with A-band channel 2 at 146.52 MHz, which unlocks saving and writing.</summary>
+		internal static void ReadAll(AdmsForm main, string dir)
+		{
+			Ui.ChooseFile(Write(dir, "CLNFTM150.dat", AllImage("146.52")));
+			Ui.Click(main, "aLLToolStripMenuItem");
+		}
+
 		internal static string Write(string dir, string name, byte[] data)
 		{
 			string path = Path.Combine(dir, name);
@@ -93,8 +100,7 @@ namespace ADMS17.Tests
 			{
 				AdmsForm main = Ui.Start();
 				DataForm df = Ui.Data(main);
-				Ui.ChooseFile(Write(Ui.TempDir(), "CLNFTM150.dat", AllImage("146.52")));
-				Ui.Click(main, "aLLToolStripMenuItem");
+				ReadAll(main, Ui.TempDir());
 				Assert.Equal("146.52000", df.GetRow(0, 1)[0]);
 				Assert.True(df.IsSend);
 				Assert.False(df.IsSave);
@@ -139,8 +145,7 @@ namespace ADMS17.Tests
 				AdmsForm main = Ui.Start();
 				DataForm df = Ui.Data(main);
 				string dir = Ui.TempDir();
-				Ui.ChooseFile(Write(dir, "CLNFTM150.dat", AllImage("146.52")));
-				Ui.Click(main, "aLLToolStripMenuItem");
+				ReadAll(main, dir);
 				Database db = df.GetDB();
 				db.Config_Apo = 2;
 				foreach (string kind in new[] { "aLL", "mEMORY", "sETUP" })
@@ -190,8 +195,7 @@ namespace ADMS17.Tests
 				AdmsForm main = Ui.Start();
 				DataForm df = Ui.Data(main);
 				string dir = Ui.TempDir();
-				Ui.ChooseFile(Write(dir, "CLNFTM150.dat", AllImage("146.52")));
-				Ui.Click(main, "aLLToolStripMenuItem");
+				ReadAll(main, dir);
 				Type(df, 0, 1, BandMemory.COL_NAME, "SAVED");
 				df.GetDB().Config_Apo = 2;
 				Ui.ChooseFile(Path.Combine(dir, "mine.FTM150"));
@@ -245,8 +249,7 @@ namespace ADMS17.Tests
 				Settings.Instance.Language = 0;
 				Settings.Instance.MaskID = 2;
 				AdmsForm main = Ui.Start();
-				Ui.ChooseFile(Write(Ui.TempDir(), "CLNFTM150.dat", AllImage("146.52")));
-				Ui.Click(main, "aLLToolStripMenuItem");
+				ReadAll(main, Ui.TempDir());
 				Assert.Equal("ファイル(&F)", ((ToolStripMenuItem)Ui.Get(main, "menu_File")).Text);
 				Ui.Click(main, "menu_SetToolbar");
 				Ui.Click(main, "menu_SetStatusbar");
@@ -283,8 +286,7 @@ namespace ADMS17.Tests
 				{
 					AdmsForm main = Ui.Start();
 					string dir = Ui.TempDir();
-					Ui.ChooseFile(Write(dir, "CLNFTM150.dat", AllImage("146.52")));
-					Ui.Click(main, "aLLToolStripMenuItem");
+					ReadAll(main, dir);
 					Ui.ChooseFile(Path.Combine(dir, "out.dat"));
 					Ui.Click(main, "aLLToolStripMenuItem1");
 				}
