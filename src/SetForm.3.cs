@@ -144,6 +144,7 @@ namespace ADMS17
             txt_AprsMsgGroup_G3.KeyPress += KeyPressCancel.txt_AprsMsgGroup_KeyPress;
             txt_AprsMsgGroup_G4.KeyPress += KeyPressCancel.txt_AprsMsgGroup_KeyPress;
             txt_AprsMsgGroup_G5.KeyPress += KeyPressCancel.txt_AprsMsgGroup_KeyPress;
+            txt_AprsMsgGroup_G6.KeyPress += KeyPressCancel.txt_AprsMsgGroup_KeyPress;
             txt_AprsMsgGroup_B1.KeyPress += KeyPressCancel.txt_AprsMsgGroup_KeyPress;
             txt_AprsMsgGroup_B2.KeyPress += KeyPressCancel.txt_AprsMsgGroup_KeyPress;
             txt_AprsMsgGroup_B3.KeyPress += KeyPressCancel.txt_AprsMsgGroup_KeyPress;
@@ -653,6 +654,11 @@ namespace ADMS17
                         rdb_AprsMsgGroup_B3.Checked = true;
                         break;
                     }
+                case 8:
+                    {
+                        rdb_AprsMsgGroup_G6.Checked = true;
+                        break;
+                    }
                 default:
                     {
                         rdb_AprsMsgGroup_G1.Checked = true;
@@ -664,8 +670,6 @@ namespace ADMS17
             txt_AprsMsgGroup_G3.DataBindings.Add("Text", db, "AprsMsgGroup_G3");
             txt_AprsMsgGroup_G4.DataBindings.Add("Text", db, "AprsMsgGroup_G4");
             txt_AprsMsgGroup_G5.DataBindings.Add("Text", db, "AprsMsgGroup_G5");
-            // G6 is bound here, but it got no KeyPress filter above and has no radio case in the
-            // group switch.
             txt_AprsMsgGroup_G6.DataBindings.Add("Text", db, "AprsMsgGroup_G6");
             txt_AprsMsgGroup_B1.DataBindings.Add("Text", db, "AprsMsgGroup_B1");
             txt_AprsMsgGroup_B2.DataBindings.Add("Text", db, "AprsMsgGroup_B2");

@@ -237,6 +237,10 @@ namespace ADMS17
 			{
 				n = 7;
 			}
+			else if (rdb_AprsMsgGroup_G6.Checked)
+			{
+				n = 8;
+			}
 			db.AprsMsgGroup_Sel = n;
 			n = 0;
 			if (rdb_MySymbol_1.Checked)

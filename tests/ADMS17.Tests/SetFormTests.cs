@@ -282,6 +282,23 @@ namespace ADMS17.Tests
 		}
 
 		[Fact]
+		public void MessageGroupSixIsStoredReopenedAndFiltered()
+		{
+			Ui.Run(() =>
+			{
+				AdmsForm main = Ui.Start();
+				Database db = Ui.Data(main).GetDB();
+				SetMode(main, f => C<RadioButton>(f, "rdb_AprsMsgGroup_G6").Checked = true);
+				Assert.Equal(8, db.Buffer[318]);
+				SetMode(main, f =>
+				{
+					Assert.True(C<RadioButton>(f, "rdb_AprsMsgGroup_G6").Checked);
+					Assert.True(Refused(C<TextBox>(f, "txt_AprsMsgGroup_G6"), '!'));
+				});
+			});
+		}
+
+		[Fact]
 		public void GridCellsRefuseCharactersTheyDoNotTake()
 		{
 			Ui.Run(() =>
