@@ -1249,13 +1249,9 @@ namespace ADMS17
 			Form[] dform = this.MdiChildren;
 			// The first three drop-down items are the fixed layout commands and are never removed,
 			// so removal starts at index 3.
-			for (int i = 3; i < menu_Window.DropDownItems.Count; i++)
+			while (menu_Window.DropDownItems.Count > 3)
 			{
-				menu_Window.DropDownItems.RemoveAt(i);
-			}
-			for (int i = 3; i < menu_Window.DropDownItems.Count; i++)
-			{
-				menu_Window.DropDownItems.RemoveAt(i);
+				menu_Window.DropDownItems.RemoveAt(3);
 			}
 			// Numbering starts at 1, and the leading ampersand makes the number the access key,
 			// for example "&1 FTM-150 Untitled1".

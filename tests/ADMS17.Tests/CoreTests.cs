@@ -266,10 +266,28 @@ namespace ADMS17.Tests
 				Assert.True(forms[0].Top == forms[1].Top && forms[0].Left != forms[1].Left);
 				Ui.Click(main, "menu_WindowNormal");
 				Assert.True(forms[0].Top != forms[1].Top && forms[0].Left != forms[1].Left);
-				Ui.Call(main, "menu_Window_DropDownOpening", null, EventArgs.Empty);
-				ToolStripMenuItem first = ((DataForm)forms[0]).GetMenu();
-				Assert.Equal("&1 " + forms[0].Text, first.Text);
-				first.PerformClick();
+				ToolStripMenuItem window = (ToolStripMenuItem)Ui.Get(main, "menu_Window");
+				for (int n = 3; n <= 4; n++)
+				{
+					forms[0].Activate();
+					Ui.Click(main, "menu_FileNew");
+					forms = main.MdiChildren;
+					Assert.Equal(n, forms.Length);
+					for (int opening = 0; opening < 3; opening++)
+					{
+						Ui.Call(main, "menu_Window_DropDownOpening", null, EventArgs.Empty);
+						Assert.Equal(4 + n, window.DropDownItems.Count);
+						Assert.IsType<ToolStripSeparator>(window.DropDownItems[3]);
+						for (int i = 0; i < n; i++)
+						{
+							ToolStripMenuItem item = (ToolStripMenuItem)window.DropDownItems[4 + i];
+							Assert.Same(((DataForm)forms[i]).GetMenu(), item);
+							Assert.Equal("&" + (i + 1) + " " + forms[i].Text, item.Text);
+							Assert.Equal(forms[i] == main.ActiveMdiChild, item.Checked);
+						}
+					}
+				}
+				((DataForm)forms[0]).GetMenu().PerformClick();
 				Assert.Same(forms[0], main.ActiveMdiChild);
 			});
 		}
