@@ -54,7 +54,7 @@ namespace ADMS17
 			okButton.Click += (s, e) => { if (ok == null || ok()) { DialogResult = DialogResult.OK; } };
 			Controls.Add(okButton);
 			AcceptButton = okButton;
-			CancelButton = okButton;
+			if (ok == null) { CancelButton = okButton; }
 			if (ok != null)
 			{
 				okButton.Left = 144 - 81;

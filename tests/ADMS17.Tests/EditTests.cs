@@ -271,6 +271,43 @@ namespace ADMS17.Tests
 		}
 
 		[Fact]
+		public void AddFrequenciesStaysOpenAfterABadStart()
+		{
+			Ui.Run(() =>
+			{
+				AdmsForm main = Ui.Start();
+				DataForm df = Ui.Data(main);
+				Select(df, 3, 1);
+				Exception error = null;
+				Ui.Answer(f =>
+				{
+					if (!(f is FreqForm)) { return false; }
+					f.BeginInvoke((MethodInvoker)delegate
+					{
+						try
+						{
+							TextBox start = f.Controls.OfType<TextBox>().Single();
+							f.Controls.OfType<NumericUpDown>().Single().Value = 2;
+							f.Controls.OfType<ComboBox>().Single().SelectedIndex = Array.IndexOf(DataForm.tbl_StepDec, 0.025M);
+							start.Text = "";
+							((Button)f.AcceptButton).PerformClick();
+							Assert.Equal(DialogResult.None, f.DialogResult);
+							Assert.Equal(2m, f.Controls.OfType<NumericUpDown>().Single().Value);
+							start.Text = "433.00000";
+							((Button)f.AcceptButton).PerformClick();
+						}
+						catch (Exception e) { error = e; f.Close(); }
+					});
+					return true;
+				});
+				Ui.Click(main, "menu_EditAddFreq");
+				Assert.Null(error);
+				Assert.Equal(new[] { Message("FREQERRORMSG") }, Ui.Messages);
+				Assert.Equal(",433.00000,433.02500,", Freqs(df, 3, 4));
+			});
+		}
+
+		[Fact]
 		public void VersionShowsTheProgramNameAndVersion()
 		{
 			Ui.Run(() =>
