@@ -54,13 +54,16 @@ namespace ADMS17
 			okButton.Click += (s, e) => { if (ok == null || ok()) { DialogResult = DialogResult.OK; } };
 			Controls.Add(okButton);
 			AcceptButton = okButton;
-			if (ok == null) { CancelButton = okButton; }
 			if (ok != null)
 			{
 				okButton.Left = 144 - 81;
 				Button cancel = new Button { Text = resources.GetString("CANCEL"), Location = new Point(144, top + 6), DialogResult = DialogResult.Cancel };
 				Controls.Add(cancel);
 				CancelButton = cancel;
+			}
+			else
+			{
+				CancelButton = okButton;
 			}
 			ClientSize = new Size(312, top + 42);
 		}

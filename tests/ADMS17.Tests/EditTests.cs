@@ -278,30 +278,22 @@ namespace ADMS17.Tests
 				AdmsForm main = Ui.Start();
 				DataForm df = Ui.Data(main);
 				Select(df, 3, 1);
-				Exception error = null;
+				// the first answer's OK is refused; the second answer finds the same dialog still open
+				Dialog<FreqForm>("", Array.IndexOf(DataForm.tbl_StepDec, 0.025M), 2);
+				DialogResult result = DialogResult.Abort;
+				decimal kept = 0;
 				Ui.Answer(f =>
 				{
 					if (!(f is FreqForm)) { return false; }
-					f.BeginInvoke((MethodInvoker)delegate
-					{
-						try
-						{
-							TextBox start = f.Controls.OfType<TextBox>().Single();
-							f.Controls.OfType<NumericUpDown>().Single().Value = 2;
-							f.Controls.OfType<ComboBox>().Single().SelectedIndex = Array.IndexOf(DataForm.tbl_StepDec, 0.025M);
-							start.Text = "";
-							((Button)f.AcceptButton).PerformClick();
-							Assert.Equal(DialogResult.None, f.DialogResult);
-							Assert.Equal(2m, f.Controls.OfType<NumericUpDown>().Single().Value);
-							start.Text = "433.00000";
-							((Button)f.AcceptButton).PerformClick();
-						}
-						catch (Exception e) { error = e; f.Close(); }
-					});
+					result = f.DialogResult;
+					kept = f.Controls.OfType<NumericUpDown>().Single().Value;
+					f.Controls.OfType<TextBox>().Single().Text = "433.00000";
+					f.BeginInvoke((MethodInvoker)(() => ((Button)f.AcceptButton).PerformClick()));
 					return true;
 				});
 				Ui.Click(main, "menu_EditAddFreq");
-				Assert.Null(error);
+				Assert.Equal(DialogResult.None, result);
+				Assert.Equal(2m, kept);
 				Assert.Equal(new[] { Message("FREQERRORMSG") }, Ui.Messages);
 				Assert.Equal(",433.00000,433.02500,", Freqs(df, 3, 4));
 			});
