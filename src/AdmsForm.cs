@@ -1885,6 +1885,7 @@ namespace ADMS17
 								fs.Close();
 								fs.Dispose();
 								editBkup.CopyTo(db.Buffer, 0);	// ロード前情報に戻す
+								menuToolStripSetting(0, df.IsSend);	// メニュー再設定
 								return;
 							}
 							Application.DoEvents();
@@ -1936,6 +1937,7 @@ namespace ADMS17
 							errorMessage,
 							resources.GetString("ERRORMSG"),
 							MessageBoxButtons.OK, MessageBoxIcon.Error);
+						fs.Close();
 						// どちらにしても、ここに来たら表示は木decodeの状態で続けている
 					}
 				}

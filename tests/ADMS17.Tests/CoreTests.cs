@@ -132,8 +132,12 @@ namespace ADMS17.Tests
 				other[127] += 8;
 				Ui.ChooseFile(Write(dir, "type.dat", other));
 				Ui.Click(main, "aLLToolStripMenuItem");
+				Ui.ChooseFile(Write(dir, "freq.dat", AllImage("600.00")));
+				Ui.Click(main, "aLLToolStripMenuItem");
 				Assert.Equal("146.52000", df.GetRow(0, 1)[0]);
-				Assert.Equal(new[] { Strings.GetString("CHECKSUMERROR"), Strings.GetString("CPUTYPEERROR"), Strings.GetString("SDREADCOMPLETE"), Strings.GetString("CPUTYPEERROR") }, Ui.Messages);
+				Assert.True(((ToolStripMenuItem)Ui.Get(main, "menu_Com")).Available);
+				Assert.True(((ToolStripMenuItem)Ui.Get(main, "menu_FileOpen")).Enabled);
+				Assert.Equal(new[] { Strings.GetString("CHECKSUMERROR"), Strings.GetString("CPUTYPEERROR"), Strings.GetString("SDREADCOMPLETE"), Strings.GetString("CPUTYPEERROR"), Strings.GetString("FREQERRORMSG") }, Ui.Messages);
 			});
 		}
 
