@@ -122,11 +122,12 @@ namespace ADMS17
                     for (int j = 0; j < list.Length; j++)
                     {
                         // 項目送り
-                        file.Write(list[j]);
+                        // A field holding a comma, double quote or line break is put in double
+                        // quotes with its quotes doubled, as Read's TextFieldParser expects.
+                        string field = list[j] ?? "";
+                        file.Write(field.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? field : "\"" + field.Replace("\"", "\"\"") + "\"");
 
-                        // No comma follows the last field, and nothing is quoted or escaped, so a
-                        // value containing a comma or line break will read back as extra fields or
-                        // rows.
+                        // No comma follows the last field.
                         if (j != list.Length - 1) { file.Write(","); }
                     }
 

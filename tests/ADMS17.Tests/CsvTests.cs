@@ -42,7 +42,7 @@ namespace ADMS17.Tests
 		private static string[][][] Fill(DataForm df)
 		{
 			df.SetRow(0, 4, Ch("146.52000", "Call,A"));
-			df.SetRow(1, 99, Ch("439.50000", "B"));
+			df.SetRow(1, 99, Ch("439.50000", "\"B\""));
 			df.SetRow(2, 0, Ch("118.10000", "Air"));
 			df.SetRow(3, 49, Ch("162.55000", "Wx"));
 			string[][][] tables = Tables(df);
