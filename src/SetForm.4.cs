@@ -425,18 +425,21 @@ namespace ADMS17
 			{
 				SymbolForm symbolForm = new SymbolForm(cmb_MySymbol_1.SelectedIndex);
 				symbolForm.ShowDialog();
+				symbolForm.Dispose();
 				return;
 			}
 			if (button.Equals(btn_MySymbol_2))
 			{
 				SymbolForm symbolForm = new SymbolForm(cmb_MySymbol_2.SelectedIndex);
 				symbolForm.ShowDialog();
+				symbolForm.Dispose();
 				return;
 			}
 			if (button.Equals(btn_MySymbol_3))
 			{
 				SymbolForm symbolForm = new SymbolForm(cmb_MySymbol_3.SelectedIndex);
 				symbolForm.ShowDialog();
+				symbolForm.Dispose();
 				return;
 			}
 		}

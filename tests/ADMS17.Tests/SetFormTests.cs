@@ -132,14 +132,14 @@ namespace ADMS17.Tests
 			Ui.Run(() =>
 			{
 				AdmsForm main = Ui.Start();
-				Form shown = null;
+				List<string> shown = null;
 				SetMode(main, f =>
 				{
 					C<ComboBox>(f, "cmb_MySymbol_2").SelectedIndex = 29;
-					Ui.Answer(d => { if (!(d is SymbolForm)) { return false; } shown = d; d.Close(); return true; });
+					Ui.Answer(d => { if (!(d is SymbolForm)) { return false; } shown = Ui.All(d).Select(c => c.Text).ToList(); d.Close(); return true; });
 					C<Button>(f, "btn_MySymbol_2").PerformClick();
 				});
-				Assert.Contains(Ui.All(shown), c => c.Text == SymbolForm.Names[29]);
+				Assert.Contains(SymbolForm.Names[29], shown);
 			});
 		}
 
