@@ -551,16 +551,16 @@ namespace ADMS17
 
 						dform.FilePath = Path.GetDirectoryName(ofd.FileName.ToString()) + "\\";
 						dform.FileName = Path.GetFileName(ofd.FileName.ToString());
-						// シリアライズされたデータをフォームのデータに代入する
-						FObjectConvert.ToDatabase(dform.GetDB(), fobj);
-
 						Database db = dform.GetDB();
 
-						// This snapshot of the database is taken before decoding and restored
-						// below if FormSet rejects the data. Its 98304 bytes match the full image
-						// size.
+						// This snapshot of the database, its edits encoded first, is taken before
+						// the file's data is copied in and restored below if FormSet rejects the
+						// data. Its 98304 bytes match the full image size.
+						db.Encode();
 						byte[] editBkup = new byte[98304];
 						db.Buffer.CopyTo(editBkup, 0);	// 編集前用データバックアップ
+						// シリアライズされたデータをフォームのデータに代入する
+						FObjectConvert.ToDatabase(dform.GetDB(), fobj);
 
 						// ADMS-EDIT Verify対応(Ver4)S 2015.10.27
 						db.Decode();                   // デコード処理
@@ -575,9 +575,10 @@ namespace ADMS17
 								resources.GetString("FREQERRORMSG"),
 								resources.GetString("ERRORMSG"),
 								MessageBoxButtons.OK, MessageBoxIcon.Error);
-							// UndoAll restores the form; this line puts the raw buffer back as it
-							// was before the load.
+							// UndoAll restores the form; these lines put the raw buffer and the
+							// values decoded from it back as they were before the load.
 							editBkup.CopyTo(db.Buffer, 0);	// ロード前情報に戻す
+							db.Decode();
 						}
 						// ADMS-EDIT Verify対応(Ver4)E 2015.10.27
 						// データの表示
@@ -1178,6 +1179,7 @@ namespace ADMS17
 					resources.GetString("ERRORMSG"),
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 				editBkup.CopyTo(db.Buffer, 0);	// ロード前情報に戻す
+				db.Decode();
 			}
 
 			df.EditEnd();
@@ -1832,8 +1834,10 @@ namespace ADMS17
 						{
 							// データ現在表示用
 							Database db = df.GetDB();
-							// This snapshot of the current database is used to roll back a failed
-							// decode or reload.
+							// This snapshot of the current database, the grid's and Set mode's
+							// edits encoded first, is used to roll back a failed decode or reload.
+							df.MemSet();
+							db.Encode();
 							byte[] editBkup = new byte[98304];
 							db.Buffer.CopyTo(editBkup, 0);	// 編集前用データバックアップ
 
@@ -1885,6 +1889,7 @@ namespace ADMS17
 								fs.Close();
 								fs.Dispose();
 								editBkup.CopyTo(db.Buffer, 0);	// ロード前情報に戻す
+								db.Decode();
 								menuToolStripSetting(0, df.IsSend);	// メニュー再設定
 								return;
 							}

@@ -132,9 +132,11 @@ namespace ADMS17.Tests
 				other[127] += 8;
 				Ui.ChooseFile(Write(dir, "type.dat", other));
 				Ui.Click(main, "aLLToolStripMenuItem");
+				df.GetDB().WxCannel[0].Name = "WX1";
 				Ui.ChooseFile(Write(dir, "freq.dat", AllImage("600.00")));
 				Ui.Click(main, "aLLToolStripMenuItem");
 				Assert.Equal("146.52000", df.GetRow(0, 1)[0]);
+				Assert.Equal("WX1", df.GetDB().WxCannel[0].Name);
 				Assert.True(((ToolStripMenuItem)Ui.Get(main, "menu_Com")).Available);
 				Assert.True(((ToolStripMenuItem)Ui.Get(main, "menu_FileOpen")).Enabled);
 				Assert.Equal(new[] { Strings.GetString("CHECKSUMERROR"), Strings.GetString("CPUTYPEERROR"), Strings.GetString("SDREADCOMPLETE"), Strings.GetString("CPUTYPEERROR"), Strings.GetString("FREQERRORMSG") }, Ui.Messages);
@@ -178,9 +180,12 @@ namespace ADMS17.Tests
 				Ui.Click(main, "mEMORYToolStripMenuItem");
 				Assert.Equal("", df.GetRow(0, 1)[BandMemory.COL_NAME]);
 				Assert.Equal(3, db.Config_Apo);
+				Type(df, 0, 1, BandMemory.COL_NAME, "KEEP");
+				db.WxCannel[0].Name = "WX1";
 				Ui.ChooseFile(Path.Combine(dir, "sETUP.dat"));
 				Ui.Click(main, "sETUPToolStripMenuItem");
 				Assert.Equal(2, db.Config_Apo);
+				Assert.Equal(new[] { "KEEP", "WX1" }, new[] { df.GetRow(0, 1)[BandMemory.COL_NAME], db.WxCannel[0].Name });
 			});
 		}
 
@@ -215,6 +220,17 @@ namespace ADMS17.Tests
 				Assert.Equal("SAVED", df.GetRow(0, 1)[BandMemory.COL_NAME]);
 				Assert.Equal("438.50000", df.GetRow(1, 2)[0]);
 				Assert.Equal(2, df.GetDB().Config_Apo);
+				df.SetRow(0, 5, BandMemory.NewValues("600.00000"));
+				Ui.ChooseFile(Path.Combine(dir, "freq.FTM150"));
+				Ui.Click(main, "menu_FileNameSave");
+				df.SetRow(0, 5, new string[BandMemory.COLUMNS]);
+				df.GetDB().Config_Apo = 1;
+				df.GetDB().WxCannel[0].Name = "WX1";
+				Ui.ChooseFile(Path.Combine(dir, "freq.FTM150"));
+				Ui.Click(main, "menu_FileOpen");
+				Assert.Equal(Strings.GetString("FREQERRORMSG"), Ui.Messages[Ui.Messages.Count - 1]);
+				Assert.Null(df.GetRow(0, 5)[0]);
+				Assert.Equal(new object[] { 1, "WX1" }, new object[] { df.GetDB().Config_Apo, df.GetDB().WxCannel[0].Name });
 				Ui.ChooseFile(Write(dir, "bad.FTM150", new byte[100]));
 				Ui.Click(main, "menu_FileOpen");
 				Assert.Equal(Strings.GetString("FILEOPENERROR"), Ui.Messages[Ui.Messages.Count - 1]);

@@ -208,6 +208,17 @@ namespace ADMS17.Tests
 				ClickFails(main, "menu_ComRead", Text("COMBLOCKERROR"));
 				radio.WaitForExit();
 				Assert.NotEqual(0, radio.ExitCode);
+				// An image with a channel out of its band is refused after the read, its WX list too.
+				Database image = new Database();
+				image.Buffer = (byte[])Ui.Data(main).GetDB().Buffer.Clone();
+				image.Decode();
+				image.GetChannel(0, 5).Values = BandMemory.NewValues("600.00000");
+				image.WxCannel[0].Name = "BAD";
+				image.Encode();
+				File.WriteAllBytes(dir + "/freq.dat", image.Buffer);
+				Ui.Answer(f => f is SerialRecvForm && Radio(dir, "send " + dir + "/freq.dat") != null);
+				ClickFails(main, "menu_ComRead", Text("FREQERRORMSG"));
+				Assert.Equal("", Ui.Data(main).GetDB().WxCannel[0].Name);
 				// The stand-in answers NAK to block 7: the write stops.
 				main.EnableComWrite();
 				radio = Radio(dir, "recv " + dir + "/stored.dat 7");
