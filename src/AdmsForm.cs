@@ -872,6 +872,7 @@ namespace ADMS17
 			if (df == null) return;
 			df.EditEnd();
 			df.Undo();
+			df.IsSave = false;
 			menu_EditUndo.Enabled = false;
 		}
 

@@ -213,6 +213,8 @@ namespace ADMS17.Tests
 				Assert.True(df.IsSave);
 				Type(df, 1, 2, BandMemory.COL_RXFREQ, "438.5");
 				Ui.Click(main, "menu_FileSave");
+				Ui.Click(main, "menu_EditUndo");
+				Assert.False(df.IsSave);
 				Type(df, 0, 1, BandMemory.COL_NAME, "LATER");
 				df.GetDB().Config_Apo = 0;
 				Ui.ChooseFile(Path.Combine(dir, "mine.FTM150"));
