@@ -1892,6 +1892,9 @@ namespace ADMS17
 								editBkup.CopyTo(db.Buffer, 0);	// ロード前情報に戻す
 								db.Decode();
 								menuToolStripSetting(0, df.IsSend);	// メニュー再設定
+								ofd.Dispose();
+								logger("SD読込：終了");
+								StatusLabel.Text = "Ready";
 								return;
 							}
 							Application.DoEvents();

@@ -139,6 +139,7 @@ namespace ADMS17.Tests
 				Assert.Equal("WX1", df.GetDB().WxCannel[0].Name);
 				Assert.True(((ToolStripMenuItem)Ui.Get(main, "menu_Com")).Available);
 				Assert.True(((ToolStripMenuItem)Ui.Get(main, "menu_FileOpen")).Enabled);
+				Assert.Equal("Ready", ((ToolStripStatusLabel)Ui.Get(main, "StatusLabel")).Text);
 				Assert.Equal(new[] { Strings.GetString("CHECKSUMERROR"), Strings.GetString("CPUTYPEERROR"), Strings.GetString("SDREADCOMPLETE"), Strings.GetString("CPUTYPEERROR"), Strings.GetString("FREQERRORMSG") }, Ui.Messages);
 			});
 		}
