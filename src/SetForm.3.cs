@@ -379,34 +379,34 @@ namespace ADMS17
             {
                 dgv_DtmfSelect.Rows[i].Cells[0].Value = db.DtmfMemory[i].Code;
             }
-            // num is the count of leading read-only label columns in the band-skip grid. Columns
-            // num and num+1 hold the A-band and B-band check boxes. With num = 1, column 0 is the
-            // label, column 1 is band A and column 2 is band B, so the grid needs at least 3
-            // columns.
-            int num = 1;
-            string text = "AIR";
-            string text2 = "OTHER";
-            string[] array = new[]
+            // labelColumns is the count of leading read-only label columns in the band-skip grid.
+            // Columns labelColumns and labelColumns+1 hold the A-band and B-band check boxes. With
+            // labelColumns = 1, column 0 is the label, column 1 is band A and column 2 is band B,
+            // so the grid needs at least 3 columns.
+            int labelColumns = 1;
+            string air = "AIR";
+            string other = "OTHER";
+            string[] bandNames = new[]
             {
-                text,
+                air,
                 "VHF",
                 "UHF",
-                text2
+                other
             };
-            // Inside the loop, j < num marks the label cells. The remaining two cells (j = num and
-            // j = num + 1) are swapped for check-box cells.
+            // Inside the loop, j < labelColumns marks the label cells. The remaining two cells
+            // (j = labelColumns and j = labelColumns + 1) are swapped for check-box cells.
             for (int i = 0; i < 4; i++)
             {
                 bool whiteFlag = false;
-                for (int j = 0; j <= num + 1; j++)
+                for (int j = 0; j <= labelColumns + 1; j++)
                 {
-                    if (j < num)
+                    if (j < labelColumns)
                     {
                         // The label column's alignment is set again on every row pass. The
                         // assignment does not change after the first pass, but it overrides the
                         // MiddleCenter default set above for that column only.
                         dgv_BandSkip.Columns[j].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                        dgv_BandSkip.Rows[i].Cells[j].Value = array[i];
+                        dgv_BandSkip.Rows[i].Cells[j].Value = bandNames[i];
                         dgv_BandSkip.Rows[i].Cells[j].ReadOnly = true;
                         // The selection colours are set equal to the form background, so the label
                         // cells do not highlight when clicked.
@@ -415,7 +415,7 @@ namespace ADMS17
                         dgv_BandSkip.Rows[i].Cells[j].Style.SelectionForeColor = Color.Black;
                         // whiteFlag is set from the label cell. In the check-box cells that
                         // follow, it marks rows AIR and OTHER, which the next branch may grey out.
-                        whiteFlag = (array[i] == text || array[i] == text2);
+                        whiteFlag = (bandNames[i] == air || bandNames[i] == other);
                     }
                     else
                     {
@@ -444,13 +444,13 @@ namespace ADMS17
             for (int i = 0; i < dgv_BandSkip.RowCount; i++)
             {
                 // db.BandSkip must hold at least RowCount (4) entries.
-                if (dgv_BandSkip.Rows[i].Cells[num].Value != null)
+                if (dgv_BandSkip.Rows[i].Cells[labelColumns].Value != null)
                 {
-                    dgv_BandSkip.Rows[i].Cells[num].Value = db.BandSkip[i].BandA;
+                    dgv_BandSkip.Rows[i].Cells[labelColumns].Value = db.BandSkip[i].BandA;
                 }
-                if (dgv_BandSkip.Rows[i].Cells[num + 1].Value != null)
+                if (dgv_BandSkip.Rows[i].Cells[labelColumns + 1].Value != null)
                 {
-                    dgv_BandSkip.Rows[i].Cells[num + 1].Value = db.BandSkip[i].BandB;
+                    dgv_BandSkip.Rows[i].Cells[labelColumns + 1].Value = db.BandSkip[i].BandB;
                 }
             }
             // Both branches add the same four items in the same order, so MainBand does not change
@@ -554,8 +554,7 @@ namespace ADMS17
             // The selection indices in these switches are mirrored onto radio buttons instead of
             // being bound. An unknown value falls back to the first option (or Off), and db is
             // left unchanged.
-            int num2 = db.AprsMsgText_Sel;
-            switch (num2)
+            switch (db.AprsMsgText_Sel)
             {
                 case 0:
                     {
@@ -611,8 +610,7 @@ namespace ADMS17
             txt_AprsMsgText_6.DataBindings.Add("Text", db, "AprsMsgText_6");
             txt_AprsMsgText_7.DataBindings.Add("Text", db, "AprsMsgText_7");
             txt_AprsMsgText_8.DataBindings.Add("Text", db, "AprsMsgText_8");
-            num2 = db.AprsMsgGroup_Sel;
-            switch (num2)
+            switch (db.AprsMsgGroup_Sel)
             {
                 case 0:
                     {
@@ -674,8 +672,7 @@ namespace ADMS17
             txt_AprsMsgGroup_B1.DataBindings.Add("Text", db, "AprsMsgGroup_B1");
             txt_AprsMsgGroup_B2.DataBindings.Add("Text", db, "AprsMsgGroup_B2");
             txt_AprsMsgGroup_B3.DataBindings.Add("Text", db, "AprsMsgGroup_B3");
-            num2 = db.MySymbol_Sel;
-            switch (num2)
+            switch (db.MySymbol_Sel)
             {
                 case 0:
                     {
@@ -708,8 +705,7 @@ namespace ADMS17
             cmb_MySymbol_3.DataBindings.Add("SelectedIndex", db, "MySymbol_3_Icn");
             cmb_MySymbol_41.DataBindings.Add("SelectedIndex", db, "MySymbol_41_Icn");
             cmb_MySymbol_42.DataBindings.Add("SelectedIndex", db, "MySymbol_42_Icn");
-            num2 = db.MyPosition_Sel;
-            switch (num2)
+            switch (db.MyPosition_Sel)
             {
                 case 0:
                     {
@@ -747,8 +743,7 @@ namespace ADMS17
             txt_MsgReply_CallSignCode.DataBindings.Add("Text", db, "MsgReply_CallSignCode");
             cmb_MsgReply_CallSignSsId.DataBindings.Add("SelectedIndex", db, "MsgReply_CallSignSsId");
             txt_MsgReply_ReplyText.DataBindings.Add("Text", db, "MsgReply_ReplyText");
-            num2 = db.DigiPath_Sel;
-            switch (num2)
+            switch (db.DigiPath_Sel)
             {
                 case 0:
                     {
@@ -890,8 +885,7 @@ namespace ADMS17
             cmb_AprsRingerCallSsId_6.DataBindings.Add("SelectedIndex", db, "AprsRingerCallSsId_6");
             cmb_AprsRingerCallSsId_7.DataBindings.Add("SelectedIndex", db, "AprsRingerCallSsId_7");
             cmb_AprsRingerCallSsId_8.DataBindings.Add("SelectedIndex", db, "AprsRingerCallSsId_8");
-            num2 = db.BeaconStatusText_Sel;
-            switch (num2)
+            switch (db.BeaconStatusText_Sel)
             {
                 case 0:
                     {
@@ -996,28 +990,26 @@ namespace ADMS17
             }
             // The speed unit text is taken from the unit combo's current items, indexed by the
             // stored value. That value must be a valid index there.
-            string text3 = cmb_AprsUnit_Speed.Items[db.AprsUnit_Speed].ToString();
-            lbl_SmartBeaconing1_HighSpeed_Unit.Text = text3;
-            lbl_SmartBeaconing1_LowSpeed_Unit.Text = text3;
-            lbl_SmartBeaconing2_HighSpeed_Unit.Text = text3;
-            lbl_SmartBeaconing2_LowSpeed_Unit.Text = text3;
-            lbl_SmartBeaconing3_HighSpeed_Unit.Text = text3;
-            lbl_SmartBeaconing3_LowSpeed_Unit.Text = text3;
+            string speedUnit = cmb_AprsUnit_Speed.Items[db.AprsUnit_Speed].ToString();
+            lbl_SmartBeaconing1_HighSpeed_Unit.Text = speedUnit;
+            lbl_SmartBeaconing1_LowSpeed_Unit.Text = speedUnit;
+            lbl_SmartBeaconing2_HighSpeed_Unit.Text = speedUnit;
+            lbl_SmartBeaconing2_LowSpeed_Unit.Text = speedUnit;
+            lbl_SmartBeaconing3_HighSpeed_Unit.Text = speedUnit;
+            lbl_SmartBeaconing3_LowSpeed_Unit.Text = speedUnit;
             // The low-speed list is rebuilt with the chosen unit and keeps its item count. With 3
             // items and unit "km/h", it becomes "1km/h", "2km/h", "3km/h".
-            string[] array2 = new string[cmb_AprsCommon_LwSpd.Items.Count];
-            for (int i = 0; i < array2.Length; i++)
+            string[] lowSpeedItems = new string[cmb_AprsCommon_LwSpd.Items.Count];
+            for (int i = 0; i < lowSpeedItems.Length; i++)
             {
-                array2[i] = Conversions.ToString(i + 1) + text3;
+                lowSpeedItems[i] = Conversions.ToString(i + 1) + speedUnit;
             }
             // The stored index is saved before Clear. Clear resets SelectedIndex to -1, which
             // would otherwise be pushed into db through the binding. The saved index is restored
             // once the new items are in.
             int selectedIndex = db.AprsCommon_LwSpd;
             cmb_AprsCommon_LwSpd.Items.Clear();
-            ComboBox.ObjectCollection items = cmb_AprsCommon_LwSpd.Items;
-            object[] array3 = array2;
-            items.AddRange(array3);
+            cmb_AprsCommon_LwSpd.Items.AddRange(lowSpeedItems);
             cmb_AprsCommon_LwSpd.SelectedIndex = selectedIndex;
             setDisplayFlag = 1;
         }

@@ -377,12 +377,12 @@ namespace ADMS17
 			{
 				dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "";
 			}
-			char[] array = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().ToCharArray();
+			char[] chars = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().ToCharArray();
 			if (dataGridView.Equals(dgv_DtmfSelect))
 			{
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < chars.Length; i++)
 				{
-					if (!mojiConvert.IsDtmf(array[i]))
+					if (!mojiConvert.IsDtmf(chars[i]))
 					{
 						dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = db.DtmfMemory[e.RowIndex].Code;
 						break;
@@ -394,9 +394,9 @@ namespace ADMS17
 			{
 				if (dataGridView.Equals(dgv_MessageSave))
 				{
-					for (int j = 0; j < array.Length; j++)
+					for (int j = 0; j < chars.Length; j++)
 					{
-						if (!mojiConvert.IsGroupName(array[j]))
+						if (!mojiConvert.IsGroupName(chars[j]))
 						{
 							dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = db.MessageSave[e.RowIndex].Message;
 							break;
@@ -406,9 +406,9 @@ namespace ADMS17
 				}
 				else if (dataGridView.Equals(dgv_Category))
 				{
-					for (int k = 0; k < array.Length; k++)
+					for (int k = 0; k < chars.Length; k++)
 					{
-						if (!mojiConvert.IsGroupName(array[k]))
+						if (!mojiConvert.IsGroupName(chars[k]))
 						{
 							dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = db.Category[e.RowIndex].Name;
 							break;
@@ -571,24 +571,24 @@ namespace ADMS17
 			}
 			if (comboBox.Equals(cmb_AprsUnit_Speed))
 			{
-				string text = cmb_AprsUnit_Speed.Text;
-				lbl_SmartBeaconing1_HighSpeed_Unit.Text = text;
-				lbl_SmartBeaconing1_LowSpeed_Unit.Text = text;
-				lbl_SmartBeaconing2_HighSpeed_Unit.Text = text;
-				lbl_SmartBeaconing2_LowSpeed_Unit.Text = text;
-				lbl_SmartBeaconing3_HighSpeed_Unit.Text = text;
-				lbl_SmartBeaconing3_LowSpeed_Unit.Text = text;
+				string speedUnit = cmb_AprsUnit_Speed.Text;
+				lbl_SmartBeaconing1_HighSpeed_Unit.Text = speedUnit;
+				lbl_SmartBeaconing1_LowSpeed_Unit.Text = speedUnit;
+				lbl_SmartBeaconing2_HighSpeed_Unit.Text = speedUnit;
+				lbl_SmartBeaconing2_LowSpeed_Unit.Text = speedUnit;
+				lbl_SmartBeaconing3_HighSpeed_Unit.Text = speedUnit;
+				lbl_SmartBeaconing3_LowSpeed_Unit.Text = speedUnit;
 				// The low-speed items are rebuilt as 1..Count followed by the chosen unit, for
 				// example "1km/h". The item count stays the same, so the saved SelectedIndex still
 				// points at the same number after Clear and AddRange.
-				string[] array = new string[cmb_AprsCommon_LwSpd.Items.Count];
-				for (int i = 0; i < array.Length; i++)
+				string[] lowSpeedItems = new string[cmb_AprsCommon_LwSpd.Items.Count];
+				for (int i = 0; i < lowSpeedItems.Length; i++)
 				{
-					array[i] = (i + 1) + text;
+					lowSpeedItems[i] = (i + 1) + speedUnit;
 				}
 				int selectedIndex = cmb_AprsCommon_LwSpd.SelectedIndex;
 				cmb_AprsCommon_LwSpd.Items.Clear();
-				cmb_AprsCommon_LwSpd.Items.AddRange(array);
+				cmb_AprsCommon_LwSpd.Items.AddRange(lowSpeedItems);
 				cmb_AprsCommon_LwSpd.SelectedIndex = selectedIndex;
 			}
 		}

@@ -12,50 +12,50 @@ namespace ADMS17
         /// </summary>
         private decimal getPstFreqUHF_Min()
         {
-            decimal num2;
+            decimal result;
             int index = 0;
             int destination = Settings.Instance.Destination;
             if ((destination == 14) || (destination == 13))
             {
-                num2 = tbl_PstFreqUHF_F3JP[index];
+                result = tbl_PstFreqUHF_F3JP[index];
             }
             else if (destination == 1)
             {
-                num2 = tbl_PstFreqUHF_A1[index];
+                result = tbl_PstFreqUHF_A1[index];
             }
             else if (destination == 2)
             {
-                num2 = tbl_PstFreqUHF_A3[index];
+                result = tbl_PstFreqUHF_A3[index];
             }
             else if (destination == 3)
             {
-                num2 = tbl_PstFreqUHF_B1[index];
+                result = tbl_PstFreqUHF_B1[index];
             }
             else if (destination == 4)
             {
-                num2 = tbl_PstFreqUHF_B3[index];
+                result = tbl_PstFreqUHF_B3[index];
             }
             else if (destination == 5)
             {
-                num2 = tbl_PstFreqUHF_C1[index];
+                result = tbl_PstFreqUHF_C1[index];
             }
             else if (destination == 6)
             {
-                num2 = tbl_PstFreqUHF_C3[index];
+                result = tbl_PstFreqUHF_C3[index];
             }
             else if (destination == 13)
             {
-                num2 = tbl_PstFreqUHF_F1[index];
+                result = tbl_PstFreqUHF_F1[index];
             }
             else if (destination == 14)
             {
-                num2 = tbl_PstFreqUHF_F3[index];
+                result = tbl_PstFreqUHF_F3[index];
             }
             else
             {
-                num2 = tbl_PstFreqUHF_FREE[index];
+                result = tbl_PstFreqUHF_FREE[index];
             }
-            return num2;
+            return result;
         }
 
         /// <summary>
@@ -64,59 +64,59 @@ namespace ADMS17
         /// </summary>
         private decimal getPstFreqUHF_Max()
         {
-            decimal num2;
+            decimal result;
             int index = tbl_PstFreqUHF_FREE.Length - 1;
             int destination = Settings.Instance.Destination;
             if ((destination == 14) || (destination == 13))
             {
                 index = tbl_PstFreqUHF_F3JP.Length - 1;
-                num2 = tbl_PstFreqUHF_F3JP[index];
+                result = tbl_PstFreqUHF_F3JP[index];
             }
             else if (destination == 1)
             {
                 index = tbl_PstFreqUHF_A1.Length - 1;
-                num2 = tbl_PstFreqUHF_A1[index];
+                result = tbl_PstFreqUHF_A1[index];
             }
             else if (destination == 2)
             {
                 index = tbl_PstFreqUHF_A3.Length - 1;
-                num2 = tbl_PstFreqUHF_A3[index];
+                result = tbl_PstFreqUHF_A3[index];
             }
             else if (destination == 3)
             {
                 index = tbl_PstFreqUHF_B1.Length - 1;
-                num2 = tbl_PstFreqUHF_B1[index];
+                result = tbl_PstFreqUHF_B1[index];
             }
             else if (destination == 4)
             {
                 index = tbl_PstFreqUHF_B3.Length - 1;
-                num2 = tbl_PstFreqUHF_B3[index];
+                result = tbl_PstFreqUHF_B3[index];
             }
             else if (destination == 5)
             {
                 index = tbl_PstFreqUHF_C1.Length - 1;
-                num2 = tbl_PstFreqUHF_C1[index];
+                result = tbl_PstFreqUHF_C1[index];
             }
             else if (destination == 6)
             {
                 index = tbl_PstFreqUHF_C3.Length - 1;
-                num2 = tbl_PstFreqUHF_C3[index];
+                result = tbl_PstFreqUHF_C3[index];
             }
             else if (destination == 13)
             {
                 index = tbl_PstFreqUHF_F1.Length - 1;
-                num2 = tbl_PstFreqUHF_F1[index];
+                result = tbl_PstFreqUHF_F1[index];
             }
             else if (destination == 14)
             {
                 index = tbl_PstFreqUHF_F3.Length - 1;
-                num2 = tbl_PstFreqUHF_F3[index];
+                result = tbl_PstFreqUHF_F3[index];
             }
             else
             {
-                num2 = tbl_PstFreqUHF_FREE[index];
+                result = tbl_PstFreqUHF_FREE[index];
             }
-            return num2;
+            return result;
         }
 
         /// <summary>
@@ -191,21 +191,21 @@ namespace ADMS17
         {
             int len = 0;
             int pstStepFreqIndex = 0;
-            decimal num3 = this.num_WiresX_PresetFreqVHF.Increment;
+            decimal step = this.num_WiresX_PresetFreqVHF.Increment;
             len = ptbl_FreqVHF.Length;
             pstStepFreqIndex = getPstStepFreqIndex(dPstFreq, ptbl_FreqVHF, len);
             if ((pstStepFreqIndex != -1) && (pstStepFreqIndex < ptbl_StepVHF.Length))
             {
-                num3 = ptbl_StepVHF[pstStepFreqIndex];
-                return num3;
+                step = ptbl_StepVHF[pstStepFreqIndex];
+                return step;
             }
             len = ptbl_FreqUHF.Length;
             pstStepFreqIndex = getPstStepFreqIndex(dPstFreq, ptbl_FreqUHF, len);
             if ((pstStepFreqIndex != -1) && (pstStepFreqIndex < ptbl_StepUHF.Length))
             {
-                num3 = ptbl_StepUHF[pstStepFreqIndex];
+                step = ptbl_StepUHF[pstStepFreqIndex];
             }
-            return num3;
+            return step;
         }
 
         /// <summary>
@@ -273,88 +273,88 @@ namespace ADMS17
 
             if (textbox == this.txt_MyPosition_FixedLonDD)
             {
-                string str = textbox.Text;
-                int num = 0;
+                string text = textbox.Text;
+                int value = 0;
                 // An empty field becomes "0" rather than being left blank.
-                if ((str == null) || (str == ""))
+                if ((text == null) || (text == ""))
                 {
-                    textbox.Text = num.ToString();
+                    textbox.Text = value.ToString();
                 }
                 else
                 {
                     // Degrees of longitude are clamped to 0..179.
-                    num = int.Parse(str);
-                    if (num < 0)
+                    value = int.Parse(text);
+                    if (value < 0)
                     {
-                        num = 0;
+                        value = 0;
                     }
-                    else if (num > 0xb3)
+                    else if (value > 179)
                     {
-                        num = 0xb3;
+                        value = 179;
                     }
-                    textbox.Text = num.ToString();
+                    textbox.Text = value.ToString();
                 }
             }
             else if (textbox == this.txt_MyPosition_FixedLatDD)
             {
-                string str2 = textbox.Text;
-                int num2 = 0;
-                if ((str2 == null) || (str2 == ""))
+                string text = textbox.Text;
+                int value = 0;
+                if ((text == null) || (text == ""))
                 {
-                    textbox.Text = num2.ToString();
+                    textbox.Text = value.ToString();
                 }
                 else
                 {
                     // Degrees of latitude are clamped to 0..89.
-                    num2 = int.Parse(str2);
-                    if (num2 < 0)
+                    value = int.Parse(text);
+                    if (value < 0)
                     {
-                        num2 = 0;
+                        value = 0;
                     }
-                    else if (num2 > 0x59)
+                    else if (value > 89)
                     {
-                        num2 = 0x59;
+                        value = 89;
                     }
-                    textbox.Text = num2.ToString();
+                    textbox.Text = value.ToString();
                 }
             }
             else if ((textbox == this.txt_MyPosition_FixedLatMM1) || (textbox == this.txt_MyPosition_FixedLonMM1))
             {
-                string str3 = textbox.Text;
-                int num3 = 0;
-                if ((str3 == null) || (str3 == ""))
+                string text = textbox.Text;
+                int value = 0;
+                if ((text == null) || (text == ""))
                 {
-                    textbox.Text = num3.ToString();
+                    textbox.Text = value.ToString();
                 }
                 else
                 {
                     // Minutes are clamped to 0..59.
-                    num3 = int.Parse(str3);
-                    if (num3 < 0)
+                    value = int.Parse(text);
+                    if (value < 0)
                     {
-                        num3 = 0;
+                        value = 0;
                     }
-                    else if (num3 > 0x3b)
+                    else if (value > 59)
                     {
-                        num3 = 0x3b;
+                        value = 59;
                     }
-                    textbox.Text = num3.ToString();
+                    textbox.Text = value.ToString();
                 }
             }
             else if ((textbox == this.txt_MyPosition_FixedLatMM2) || (textbox == this.txt_MyPosition_FixedLonMM2))
             {
-                string str4 = textbox.Text;
-                int num4 = 0;
-                if ((str4 == null) || (str4 == ""))
+                string text = textbox.Text;
+                int value = 0;
+                if ((text == null) || (text == ""))
                 {
-                    textbox.Text = num4.ToString();
+                    textbox.Text = value.ToString();
                 }
                 else
                 {
                     // This field is only rewritten in canonical form, for example "05" becomes
                     // "5". No range is applied.
-                    num4 = int.Parse(str4);
-                    textbox.Text = num4.ToString();
+                    value = int.Parse(text);
+                    textbox.Text = value.ToString();
                 }
             }
         }
@@ -380,7 +380,6 @@ namespace ADMS17
 					return;
 				}
 				this.lock_flg = true;
-				bool flag = (bool)grid[e.ColumnIndex, e.RowIndex].Value;
 				this.dgv_BandSkip_CellValueChanged(sender, e);
 				this.dgv_BandSkip[0, 0].Selected = true;
 				this.lock_flg = false;
@@ -396,28 +395,28 @@ namespace ADMS17
 		private void dgv_BandSkip_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
 			DataGridView grid = (DataGridView)sender;
-			int num = 1;
-			int num2 = 4;
-			int num3 = 0;
+			int firstBandColumn = 1;
+			int bandRows = 4;
+			int checkedCount = 0;
 			// Every cell in rows 0 to 3 of this column must hold a bool, because the casts do not
 			// accept null.
-			if ((bool)this.dgv_BandSkip[e.ColumnIndex, e.RowIndex].Value && e.ColumnIndex >= num)
+			if ((bool)this.dgv_BandSkip[e.ColumnIndex, e.RowIndex].Value && e.ColumnIndex >= firstBandColumn)
 			{
 				// The count includes the cell just checked. A count of 2 means another row in this
 				// column was already checked.
-				for (int i = 0; i < num2; i++)
+				for (int i = 0; i < bandRows; i++)
 				{
 					if ((bool)grid[e.ColumnIndex, i].Value)
 					{
-						num3++;
+						checkedCount++;
 					}
 				}
 				// The new check is reverted, so the earlier row stays chosen. Setting Value fires
 				// this handler again, but with the value now false it does nothing.
-				if (num3 > 1)
+				if (checkedCount > 1)
 				{
 					this.dgv_BandSkip[e.ColumnIndex, e.RowIndex].ReadOnly = false;
-					this.dgv_BandSkip[e.ColumnIndex, e.RowIndex].Value = (bool)this.dgv_BandSkip[e.ColumnIndex, e.RowIndex].Value ? (false) : (true);
+					this.dgv_BandSkip[e.ColumnIndex, e.RowIndex].Value = !(bool)this.dgv_BandSkip[e.ColumnIndex, e.RowIndex].Value;
 					grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
 					return;
 				}
