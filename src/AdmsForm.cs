@@ -19,7 +19,7 @@ namespace ADMS17
 		/// Sized to the full 98304-byte image, the same length as SDFILEBINSIZE[0] and the edit
 		/// backups made before a load.
 		/// </summary>
-		public byte[] buffer = new byte[98304];
+		public byte[] buffer = new byte[Database.BUFFER_SIZE];
 		public FObject()
 		{
 		}
@@ -383,7 +383,7 @@ namespace ADMS17
 		private void MDIClient_ControlRemoved(object sender, ControlEventArgs e)
 		{
 			// メニューバー Windowメニュー 表示/非表示
-			if ((DataForm)ActiveMdiChild == null)
+			if (ActiveMdiChild == null)
 			{
 				// Reached when the last data form closes. Menus are hidden and New is re-enabled
 				// so a form can be created again.
@@ -557,7 +557,7 @@ namespace ADMS17
 						// the file's data is copied in and restored below if FormSet rejects the
 						// data. Its 98304 bytes match the full image size.
 						db.Encode();
-						byte[] editBkup = new byte[98304];
+						byte[] editBkup = new byte[Database.BUFFER_SIZE];
 						db.Buffer.CopyTo(editBkup, 0);	// 編集前用データバックアップ
 						// シリアライズされたデータをフォームのデータに代入する
 						FObjectConvert.ToDatabase(dform.GetDB(), fobj);
@@ -1156,7 +1156,7 @@ namespace ADMS17
 			df.GetDB().Encode();
 
 			Database db = df.GetDB();
-			byte[] editBkup = new byte[98304];
+			byte[] editBkup = new byte[Database.BUFFER_SIZE];
 			db.Buffer.CopyTo(editBkup, 0);	// 編集前用データバックアップ
 
 			// The lines after the dialog run however it closes, decoding whatever the buffer then
@@ -1648,7 +1648,7 @@ namespace ADMS17
 
 			// When a form is active, New stays disabled unless MaskID is 2, overriding the setting
 			// above.
-			if ((DataForm)ActiveMdiChild != null)
+			if (ActiveMdiChild != null)
 			{
 				if (Settings.Instance.MaskID != 2)
 				{
@@ -1839,7 +1839,7 @@ namespace ADMS17
 							// edits encoded first, is used to roll back a failed decode or reload.
 							df.MemSet();
 							db.Encode();
-							byte[] editBkup = new byte[98304];
+							byte[] editBkup = new byte[Database.BUFFER_SIZE];
 							db.Buffer.CopyTo(editBkup, 0);	// 編集前用データバックアップ
 
 							// 情報内容を退避しておく
